@@ -3,31 +3,17 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Drives the real ger_player and ClickToMove through the engine's stand-in, as the host would. The
-/// engine's state is static, so every test starts from Engine.Reset(), and the tests of this one
-/// class run one after another.
+/// Drives the real ger_player and ClickToMove, as the example's scene joins them, through the
+/// engine's stand-in. The engine's state is static, so every test starts from Engine.Reset(), and
+/// the tests of this one class run one after another.
 /// </summary>
 public class PlayerTests {
 	readonly ger_player player;
-	readonly ClickToMove eu;
 
 	public PlayerTests(){
 		Engine.Reset();
-		var jogador = new GameObject("jogador");
-		player = jogador.AddComponent<ger_player>();
-		eu = jogador.AddComponent<ClickToMove>();
-		player.eu = eu;
-		player.boneco_lugar = new GameObject("boneco_lugar");
+		player = Cena.Montar();
 		player.boneco_lugar.transform.position = new Vector3(1, 0, 2);
-		player.hero = new GameObject("hero");
-		player.estrela = new GameObject("estrela");
-		player.explosao = new GameObject("explosao");
-		player.musica1 = new GameObject("musica1");
-		player.over1 = new GameObject("over1");
-		player.over1.SetActive(false);
-		player.comer = new GameObject("comer").AddComponent<AudioSource>();
-		Engine.Run(Time.deltaTime);
-		Engine.log.Clear();
 	}
 
 	GameObject Tocar(string tag){
@@ -85,7 +71,7 @@ public class PlayerTests {
 		var outro = Tocar(tag);
 		Assert.Equal(destruido, !Engine.objects.Contains(outro));
 		Assert.Contains("created explosao(Clone) at (1.00, 0.00, 2.00)", Engine.log);
-		Assert.False(eu.enabled);
+		Assert.False(player.eu.enabled);
 		Assert.False(player.musica1.activeSelf);
 		Assert.True(player.over1.activeSelf);
 		Assert.Contains("scene load_perdeu", Engine.log);

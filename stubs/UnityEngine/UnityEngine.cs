@@ -14,7 +14,7 @@ namespace UnityEngine {
 	public static class Engine {
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		public static readonly List<string> log = new List<string>();
-		internal static readonly List<(MonoBehaviour owner, IEnumerator routine, float due)> routines = new List<(MonoBehaviour, IEnumerator, float)>();
+		internal static readonly List<(IEnumerator routine, float due)> routines = new List<(IEnumerator, float)>();
 		internal static int frame;
 
 		/// <summary>Forgets every object, coroutine, saved pref, click and log line, and sets the time to 0.</summary>
@@ -40,16 +40,16 @@ namespace UnityEngine {
 				foreach(var r in routines.ToList()){
 					if(Time.time < r.due) continue;
 					routines.Remove(r);
-					Resume(r.owner, r.routine);
+					Resume(r.routine);
 				}
 				Input.clicked = false;
 			}
 		}
 
-		internal static void Resume(MonoBehaviour owner, IEnumerator routine){
+		internal static void Resume(IEnumerator routine){
 			if(!routine.MoveNext()) return;
 			float wait = routine.Current is WaitForSeconds w ? w.seconds : 0f;
-			routines.Add((owner, routine, Time.time + wait));
+			routines.Add((routine, Time.time + wait));
 		}
 	}
 
@@ -218,7 +218,7 @@ namespace UnityEngine {
 		internal bool started;
 
 		/// <summary>Runs the routine up to its first yield now; Engine.Run resumes it.</summary>
-		public void StartCoroutine(IEnumerator routine){ Engine.Resume(this, routine); }
+		public void StartCoroutine(IEnumerator routine){ Engine.Resume(routine); }
 
 		internal void Call(string method, object value){
 			var m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
