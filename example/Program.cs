@@ -25,8 +25,7 @@ while((linha = Console.ReadLine()) != null){
 			jogador.SendMessage(partes[0]);
 			break;
 		default:
-			var outro = new GameObject(partes[0]) { tag = partes[0] };
-			jogador.SendMessage("OnTriggerEnter", outro.AddComponent<Collider>());
+			Cena.Tocar(jogador, partes[0]);
 			break;
 	}
 	Engine.Run(segundos);
@@ -57,5 +56,14 @@ public static class Cena {
 		Engine.Run(Time.deltaTime);
 		Engine.log.Clear();
 		return player;
+	}
+
+	/// <summary>
+	/// The player touches a new object with that tag, as the physics engine reports it.
+	/// </summary>
+	public static GameObject Tocar(GameObject jogador, string tag){
+		var outro = new GameObject(tag) { tag = tag };
+		jogador.SendMessage("OnTriggerEnter", outro.AddComponent<Collider>());
+		return outro;
 	}
 }

@@ -16,11 +16,7 @@ public class PlayerTests {
 		player.boneco_lugar.transform.position = new Vector3(1, 0, 2);
 	}
 
-	GameObject Tocar(string tag){
-		var outro = new GameObject(tag) { tag = tag };
-		player.gameObject.SendMessage("OnTriggerEnter", outro.AddComponent<Collider>());
-		return outro;
-	}
+	GameObject Tocar(string tag){ return Cena.Tocar(player.gameObject, tag); }
 
 	[Fact]
 	public void Comida_conta_dois_segundos_depois(){
