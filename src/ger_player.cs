@@ -1025,9 +1025,9 @@ public class ger_player : MonoBehaviour {
 
 		moeda = PlayerPrefs.GetInt ("moeda");
 		
-		if(pode ==0 ){hero.gameObject.SetActive(true);}
+		if(pode ==0 ){hero.SetActive(true);}
 		
-		if(pode ==1 ){hero.gameObject.SetActive(false);}
+		if(pode ==1 ){hero.SetActive(false);}
 		
 	}
 }
