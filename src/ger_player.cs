@@ -37,10 +37,10 @@ public class ger_player : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This leaves for the results scene after a short delay run by comecar2.
+	/// This leaves for the results scene after a short delay run by irresultados.
 	/// </summary>
 	public void sairtorneio(){
-		StartCoroutine (comecar2 ());
+		StartCoroutine (irresultados ());
 	}
 	/// <summary>
 	/// This only waits 0.2 seconds and then ends; it loads nothing.
@@ -52,7 +52,7 @@ public class ger_player : MonoBehaviour {
 	/// <summary>
 	/// This waits 0.2 seconds and then loads the "resultados" scene.
 	/// </summary>
-	IEnumerator comecar2(){
+	IEnumerator irresultados(){
 	
 		yield return new WaitForSeconds (0.2f);
 		Application.LoadLevel ("resultados");
