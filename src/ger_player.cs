@@ -65,7 +65,7 @@ public class ger_player : MonoBehaviour {
 	/// food is picked up within those 2 seconds, that later pickup's alimtipo and alimento are the
 	/// ones used.
 	/// </summary>
-	IEnumerator ver(){
+	IEnumerator contaralimento(){
 		yield return new WaitForSeconds (2.0f);
 		alimento = alimento + 1;
 		PlayerPrefs.SetInt ("food"+alimtipo, alimento);
@@ -73,7 +73,7 @@ public class ger_player : MonoBehaviour {
 
 
 	 /// <summary>
-	 /// Each food tag from "1" to "49" follows the same steps. The food object is destroyed, ver
+	 /// Each food tag from "1" to "49" follows the same steps. The food object is destroyed, contaralimento
 	 /// starts, the tag's number goes into alimtipo, the saved count "food"+alimtipo is read into
 	 /// alimento, then the star effect and eating sound play. Experience is saved under "xp",
 	 /// except for the tags that add none.
@@ -104,11 +104,11 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			// StartCoroutine runs ver only up to its first yield, so the read of "food"+alimtipo
-			// on the next lines always happens before ver adds one. Two seconds later ver stores
+			// StartCoroutine runs contaralimento only up to its first yield, so the read of "food"+alimtipo
+			// on the next lines always happens before contaralimento adds one. Two seconds later contaralimento stores
 			// alimento+1 under the alimtipo it finds at that moment. For example, a saved count of
 			// 4 becomes 5.
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 
 			alimtipo = 1;
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -136,7 +136,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 2;
 
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -155,7 +155,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 3;
 
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -172,7 +172,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 			
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 4;
 
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -188,7 +188,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 			
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 5;
 
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -205,7 +205,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 6;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -222,7 +222,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 7;
 
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -239,7 +239,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 8;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -256,7 +256,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 	
 		 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 9;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -273,7 +273,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		  
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 10;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -290,7 +290,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 11;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -306,7 +306,7 @@ public class ger_player : MonoBehaviour {
 
 			Destroy(other.gameObject);
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 12;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -323,7 +323,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 13;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -338,7 +338,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		     
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 14;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -355,7 +355,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 15;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -372,7 +372,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 16;
 			
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -388,7 +388,7 @@ public class ger_player : MonoBehaviour {
 
 			Destroy(other.gameObject);
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 17;
 
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -405,7 +405,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 18;
 
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -422,7 +422,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 19;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -439,7 +439,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 20;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -456,7 +456,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		     
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 21;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -473,7 +473,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 22;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -490,7 +490,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 23;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -506,7 +506,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 24;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -523,7 +523,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 25;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -539,7 +539,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 			
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 26;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -555,7 +555,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 27;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -572,7 +572,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 			
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 28;
 
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -589,7 +589,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		     
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 29;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -606,7 +606,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 30;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -623,7 +623,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 31;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -640,7 +640,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 32;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -657,7 +657,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 33;
 
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -673,7 +673,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		     
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 34;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -689,7 +689,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 			
 			
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 35;
 
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -705,7 +705,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 			
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 36;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -722,7 +722,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 			
 			
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 37;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -739,7 +739,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 38;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -756,7 +756,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 39;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -773,7 +773,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 40;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -790,7 +790,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 41;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -807,7 +807,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 42;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -824,7 +824,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 43;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -840,7 +840,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		   
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 44;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -857,7 +857,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 45;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -874,7 +874,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 46;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -891,7 +891,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 47;
 
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -908,7 +908,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 		    
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 48;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
@@ -924,7 +924,7 @@ public class ger_player : MonoBehaviour {
 			Destroy(other.gameObject);
 
 			
-			StartCoroutine (ver ());
+			StartCoroutine (contaralimento ());
 			alimtipo = 49;
 		
 			alimento = PlayerPrefs.GetInt("food"+alimtipo);
