@@ -60,15 +60,15 @@ public class ger_player : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This waits 2 seconds, then adds one to alimento and saves it under "food"+alimtipo. It uses
-	/// the field values at the moment it resumes, not the values from when it started. If another
-	/// food is picked up within those 2 seconds, that later pickup's alimtipo and alimento are the
-	/// ones used.
+	/// This waits to the end of the frame, when OnTriggerEnter has set alimtipo, and adds one to the
+	/// count saved under "food"+alimtipo at once, so a pickup just before a scene change is kept.
+	/// Two seconds later alimento shows the count saved for the last food picked up.
 	/// </summary>
 	IEnumerator contaralimento(){
+		yield return new WaitForEndOfFrame ();
+		PlayerPrefs.SetInt ("food"+alimtipo, PlayerPrefs.GetInt ("food"+alimtipo) + 1);
 		yield return new WaitForSeconds (2.0f);
-		alimento = alimento + 1;
-		PlayerPrefs.SetInt ("food"+alimtipo, alimento);
+		alimento = PlayerPrefs.GetInt ("food"+alimtipo);
 	}
 
 
@@ -105,8 +105,8 @@ public class ger_player : MonoBehaviour {
 
 
 			// StartCoroutine runs contaralimento only up to its first yield, so the read of "food"+alimtipo
-			// on the next lines always happens before contaralimento adds one. Two seconds later contaralimento stores
-			// alimento+1 under the alimtipo it finds at that moment. For example, a saved count of
+			// on the next lines always happens before contaralimento adds one. At the end of the frame contaralimento
+			// stores one more under the alimtipo set here. For example, a saved count of
 			// 4 becomes 5.
 			StartCoroutine (contaralimento ());
 

@@ -19,17 +19,22 @@ public class PlayerTests {
 	GameObject Tocar(string tag){ return Cena.Tocar(player.gameObject, tag); }
 
 	[Fact]
-	public void Comida_conta_dois_segundos_depois(){
+	public void Comida_conta_no_fim_do_quadro_no_seu_tipo(){
 		PlayerPrefs.SetInt("food7", 4);
 		var comida = Tocar("7");
 		Assert.DoesNotContain(comida, Engine.objects);
 		Assert.Contains("created estrela(Clone) at (1.00, 0.00, 2.00)", Engine.log);
 		Assert.Contains("played comer", Engine.log);
 		Assert.Equal(0.0005f, PlayerPrefs.GetFloat("xp"));
+		Engine.Run(Time.deltaTime);
+		Assert.Equal(5, PlayerPrefs.GetInt("food7"));
+		Tocar("8");
 		Engine.Run(1.9f);
-		Assert.Equal(4, PlayerPrefs.GetInt("food7"));
+		Assert.Equal(0, player.alimento);
 		Engine.Run(0.2f);
 		Assert.Equal(5, PlayerPrefs.GetInt("food7"));
+		Assert.Equal(1, PlayerPrefs.GetInt("food8"));
+		Assert.Equal(1, player.alimento);
 	}
 
 	[Fact]

@@ -142,6 +142,9 @@ namespace UnityEngine {
 		public WaitForSeconds(float seconds){ this.seconds = seconds; }
 	}
 
+	/// <summary>Resumes the routine in the next frame's pass over the coroutines.</summary>
+	public class WaitForEndOfFrame { }
+
 	public class Object {
 		public string name;
 
